@@ -1404,7 +1404,7 @@ namespace GarteZa.Logistics.Entities
 				{
 					// The incoming key is rebound to this entity before it is stored, so a key
 					// taken from another entity now points here.
-					value.Entity = (IProductBack)this;	
+					value.Entity = this;	
 				}
 			
 				_entityId = value;

@@ -1,0 +1,9 @@
+namespace GarteZa.Logistics.Entities
+{
+    /// <summary>
+    /// 委托：ComCustomer 对象的相关事件
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    public delegate void ComCustomerEventHandler(object sender, ComCustomerEventArgs e);
+}
