@@ -10,7 +10,6 @@ using GarteZa.Logistics.Entities;
 using GarteZa.Logistics.Data;
 using GarteZa.Logistics.Data.Bases;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Data.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 #endregion

@@ -14,7 +14,7 @@ namespace GarteZa.Logistics.Data.SqlClient
 	/// This class is the base class for any <see cref="ProductBarCodeProviderBase"/> implementation.
 	/// It exposes methods that manipulates data in the underlying Sql Database. 
 	/// </summary>
-	public abstract class SqlProductBarCodeProviderBase : ProductBarCodeProviderBase
+	public abstract class SqlProductBarCodeProviderBase : GarteZa.Logistics.Data.Bases.ProductBarCodeProviderBase
 	{
 		#region Private members
 

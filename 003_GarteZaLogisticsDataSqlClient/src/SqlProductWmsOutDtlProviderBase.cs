@@ -21,7 +21,7 @@ namespace GarteZa.Logistics.Data.SqlClient
 	/// <summary>
 	/// This class is the Sql Server implementation of the ProductWmsOutDtlProviderBase class.
 	/// </summary>
-	public abstract class SqlProductWmsOutDtlProviderBase : ProductWmsOutDtlProviderBase
+	public abstract class SqlProductWmsOutDtlProviderBase : GarteZa.Logistics.Data.Bases.ProductWmsOutDtlProviderBase
 	{
 		string _connectionString;
 		bool _useStoredProcedure;

@@ -115,6 +115,15 @@ namespace GarteZa.Logistics.Entities
 		{
 			return (T)Enum.Parse(typeof(T), name);
 		}
+
+		/// <summary>
+		/// 列枚举成员的 ColumnEnum 特性
+		/// </summary>
+		public static ColumnEnumAttribute GetColumnEnum(object column)
+		{
+			FieldInfo field = column.GetType().GetField(column.ToString());
+			return (ColumnEnumAttribute)Attribute.GetCustomAttribute(field, typeof(ColumnEnumAttribute));
+		}
 	}
 
 	/// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using GarteZa.Logistics.Data;
 using GarteZa.Logistics.Entities;
-using GarteZa.Logistics.Entities.Utility;
 using System.IO;
 using System.Data.SqlClient;
 using System.Data;

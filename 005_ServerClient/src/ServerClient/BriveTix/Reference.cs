@@ -3,9 +3,6 @@ namespace ServerClient.BriveTix {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="transform", Namespace="http://webservice/")]
     [System.SerializableAttribute()]
     public partial class transform : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -95,9 +92,6 @@ namespace ServerClient.BriveTix {
         }
     }
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="transformResponse", Namespace="http://webservice/")]
     [System.SerializableAttribute()]
     public partial class transformResponse : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -137,20 +131,5 @@ namespace ServerClient.BriveTix {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
-    }
-}
-
-namespace ServerClient.BriveTix {
-    
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://webservice/", ConfigurationName="BriveTix.ConversionWebservice")]
-    public interface ConversionWebservice {
-        
-        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        ServerClient.BriveTix.transformResponse transform(ServerClient.BriveTix.transform request);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        System.Threading.Tasks.Task<ServerClient.BriveTix.transformResponse> transformAsync(ServerClient.BriveTix.transform request);
     }
 }

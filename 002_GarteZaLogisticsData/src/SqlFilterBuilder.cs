@@ -1,0 +1,167 @@
+#region Using Directives
+using System;
+using System.Collections.Generic;
+using System.Data;
+using GarteZa.Logistics.Entities;
+#endregion
+
+namespace GarteZa.Logistics.Data
+{
+	/// <summary>
+	/// 提供带参数的查询条件
+	/// </summary>
+	public interface IFilterParameterCollection
+	{
+		SqlFilterParameterCollection GetParameters();
+	}
+
+	/// <summary>
+	/// 查询条件中的一个参数，名为 @Param0、@Param1……，类型取自列枚举的 ColumnEnum
+	/// </summary>
+	public class SqlFilterParameter
+	{
+		private readonly ColumnEnumAttribute column;
+		private readonly string value;
+		private readonly int index;
+
+		public SqlFilterParameter(Enum column, string value, int index)
+		{
+			this.column = EntityHelper.GetColumnEnum(column);
+			this.value = value;
+			this.index = index;
+		}
+
+		public string Name
+		{
+			get { return "@Param" + index; }
+		}
+
+		public DbType DbType
+		{
+			get { return column.DbType; }
+		}
+
+		public object GetValue()
+		{
+			return value == null ? (object)DBNull.Value : value;
+		}
+	}
+
+	/// <summary>
+	/// 查询条件的参数及引用这些参数的条件表达式
+	/// </summary>
+	public class SqlFilterParameterCollection : List<SqlFilterParameter>
+	{
+		private string filterExpression = string.Empty;
+
+		public string FilterExpression
+		{
+			get { return filterExpression; }
+			set { filterExpression = value; }
+		}
+	}
+
+	/// <summary>
+	/// 由列枚举拼出 WHERE 条件（不含 WHERE）
+	/// </summary>
+	public class SqlFilterBuilder<EntityColumn>
+	{
+		private readonly bool ignoreCase;
+		private readonly bool useAnd;
+		private readonly List<string> clauses = new List<string>();
+
+		public SqlFilterBuilder() : this(false, true)
+		{
+		}
+
+		public SqlFilterBuilder(bool ignoreCase) : this(ignoreCase, true)
+		{
+		}
+
+		public SqlFilterBuilder(bool ignoreCase, bool useAnd)
+		{
+			this.ignoreCase = ignoreCase;
+			this.useAnd = useAnd;
+		}
+
+		/// <summary>
+		/// 加一个“列等于值”的条件
+		/// </summary>
+		public void AppendEquals(EntityColumn column, string value)
+		{
+			string name = EntityHelper.GetColumnEnum(column).Name;
+			string valueExpression = GetValueExpression(column, value);
+			clauses.Add(ignoreCase
+				? string.Format("UPPER({0}) = UPPER({1})", name, valueExpression)
+				: string.Format("{0} = {1}", name, valueExpression));
+		}
+
+		/// <summary>
+		/// 条件中值的写法：字符串常量
+		/// </summary>
+		protected virtual string GetValueExpression(EntityColumn column, string value)
+		{
+			return "'" + value.Replace("'", "''") + "'";
+		}
+
+		public override string ToString()
+		{
+			return string.Join(useAnd ? " AND " : " OR ", clauses.ToArray());
+		}
+	}
+
+	/// <summary>
+	/// 条件中的值作为参数传递
+	/// </summary>
+	public class ParameterizedSqlFilterBuilder<EntityColumn> : SqlFilterBuilder<EntityColumn>, IFilterParameterCollection
+	{
+		private readonly SqlFilterParameterCollection parameters = new SqlFilterParameterCollection();
+
+		public ParameterizedSqlFilterBuilder() : base()
+		{
+		}
+
+		public ParameterizedSqlFilterBuilder(bool ignoreCase) : base(ignoreCase)
+		{
+		}
+
+		public ParameterizedSqlFilterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd)
+		{
+		}
+
+		protected override string GetValueExpression(EntityColumn column, string value)
+		{
+			SqlFilterParameter parameter = new SqlFilterParameter((Enum)(object)column, value, parameters.Count);
+			parameters.Add(parameter);
+			return parameter.Name;
+		}
+
+		public SqlFilterParameterCollection GetParameters()
+		{
+			parameters.FilterExpression = ToString();
+			return parameters;
+		}
+	}
+
+	/// <summary>
+	/// 由列枚举拼出 ORDER BY 子句（不含 ORDER BY）
+	/// </summary>
+	public class SqlSortBuilder<EntityColumn>
+	{
+		private readonly List<string> columns = new List<string>();
+
+		public SqlSortBuilder()
+		{
+		}
+
+		public void Append(EntityColumn column, bool descending)
+		{
+			columns.Add(EntityHelper.GetColumnEnum(column).Name + (descending ? " DESC" : " ASC"));
+		}
+
+		public override string ToString()
+		{
+			return string.Join(", ", columns.ToArray());
+		}
+	}
+}
