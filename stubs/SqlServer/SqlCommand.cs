@@ -114,7 +114,7 @@ namespace System.Data.SqlClient
 		/// </summary>
 		private MySqlCommand CreateInner()
 		{
-			MySqlCommand inner = new MySqlCommand(Translate(commandText), connection.Inner, transaction == null ? null : transaction.Inner);
+			MySqlCommand inner = new MySqlCommand(Translate(commandText), connection.Inner, transaction == null || transaction.IsCompleted ? null : transaction.Inner);
 			inner.CommandType = commandType;
 			inner.CommandTimeout = commandTimeout;
 			foreach (SqlParameter parameter in parameters)

@@ -92,6 +92,7 @@ namespace System.Data.SqlClient
 	{
 		private readonly SqlConnection connection;
 		private readonly MySqlTransaction inner;
+		private bool completed;
 
 		internal SqlTransaction(SqlConnection connection, MySqlTransaction inner)
 		{
@@ -102,6 +103,15 @@ namespace System.Data.SqlClient
 		internal MySqlTransaction Inner
 		{
 			get { return inner; }
+		}
+
+		/// <summary>
+		/// Committed or rolled back: as with SQL Server, a command still holding it runs outside
+		/// any transaction.
+		/// </summary>
+		internal bool IsCompleted
+		{
+			get { return completed; }
 		}
 
 		public new SqlConnection Connection
@@ -122,11 +132,13 @@ namespace System.Data.SqlClient
 		public override void Commit()
 		{
 			inner.Commit();
+			completed = true;
 		}
 
 		public override void Rollback()
 		{
 			inner.Rollback();
+			completed = true;
 		}
 
 		protected override void Dispose(bool disposing)
