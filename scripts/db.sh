@@ -1,13 +1,14 @@
 #!/usr/bin/env bash
 # Installs MariaDB if it is missing, starts it on 127.0.0.1:3306, creates the database PELLEDEX
-# and its user, and loads Database/schema.sql (which drops and recreates every table).
+# and its user, and loads Database/schema.sql when the database has no tables yet or when called
+# with --reset (the schema drops and recreates every table).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 if ! command -v mariadbd >/dev/null && ! command -v mysqld >/dev/null; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y mariadb-server
 fi
-if ! mysqladmin ping --silent 2>/dev/null; then
+if ! mysqladmin ping >/dev/null 2>&1; then
   service mariadb start
 fi
 mysql -uroot <<'SQL'
@@ -17,4 +18,6 @@ CREATE USER IF NOT EXISTS 'backend'@'127.0.0.1' IDENTIFIED BY 'backend';
 GRANT ALL ON PELLEDEX.* TO 'backend'@'localhost';
 GRANT ALL ON PELLEDEX.* TO 'backend'@'127.0.0.1';
 SQL
-mysql -uroot PELLEDEX < Database/schema.sql
+if [ "${1:-}" = "--reset" ] || ! mysql -uroot PELLEDEX -e "SELECT 1 FROM ProductBarCode LIMIT 0" >/dev/null 2>&1; then
+  mysql -uroot PELLEDEX < Database/schema.sql
+fi

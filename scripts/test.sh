@@ -1,13 +1,11 @@
 #!/usr/bin/env bash
-# Builds the project and runs the tests under Mono against MariaDB, installing what is missing.
+# Builds the project, starts the database and the web host (scripts/start.sh: FenviLix and the
+# conversion service's stand-in) and runs the tests under Mono, installing what is missing.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 # The code writes to fixed D:\... paths; Mono keeps each as a file name in the working folder.
 # MONO_IOMAP (any value) would map the backslashes for file writes but not for directories.
 unset MONO_IOMAP
-if ! command -v mono >/dev/null; then
-  apt-get update
-  DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete
-fi
-bash scripts/db.sh
+bash scripts/db.sh --reset
+bash scripts/start.sh
 dotnet test tests/Tests.csproj

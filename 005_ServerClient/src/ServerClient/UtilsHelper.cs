@@ -800,7 +800,7 @@ namespace ServerClient
         public static DataTable SelectDistinctEntryProductListByWhere(string str)
         {
             sqlstr = "";
-            sqlstr = "SELECT distinct CorpName, GeneralName,Pzwh  FROM ProductBarCode WHERE " + str;
+            sqlstr = "SELECT distinct CorpName, GeneralName,Pzwh,MinPackingUnit  FROM ProductBarCode WHERE " + str;
             DataSet dstep = GarteZa.Logistics.Data.DataRepository.Provider.ExecuteDataSet(CommandType.Text, sqlstr);
             return dstep.Tables[0];
 
