@@ -18,8 +18,9 @@ fi
 bash scripts/db.sh
 dotnet build BackEnd.csproj
 mkdir -p run
-if [ -f run/nginx.pid ]; then nginx -p "$root/" -c scripts/nginx.conf -s stop || true; fi
-pkill -f "fastcgi-mono-server4.exe.*127.0.0.1:9000" || true
+# A host started before (from this or another checkout) is stopped first.
+pkill -f "nginx: master process nginx -p .* -c scripts/nginx.conf" || true
+pkill -f "fastcgi-mono-server4.exe --socket=tcp:127.0.0.1:9000" || true
 sleep 1
 cd run
 setsid fastcgi-mono-server4 --socket=tcp:127.0.0.1:9000 \
