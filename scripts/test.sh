@@ -8,4 +8,6 @@ cd "$(dirname "$0")/.."
 unset MONO_IOMAP
 bash scripts/db.sh --reset
 bash scripts/start.sh
-dotnet test tests/Tests.csproj
+dotnet test tests/Tests.csproj | tee run/test.out
+# The closing line in the plain form: N passed, N failed.
+sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\).*/\2 passed, \1 failed/p' run/test.out | tail -1

@@ -86,15 +86,48 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 		}
 
 		/// <summary>
-		/// Reads the stored procedure's parameters from the server, so that values can be given
-		/// by position.
+		/// Reads the stored procedure's parameters from the server over the command's open
+		/// connection, so that values can be given by position.
 		/// </summary>
 		protected abstract void DeriveParameters(DbCommand discoveryCommand);
 
-		private DbCommand GetStoredProcCommand(DbConnection connection, string storedProcedureName, object[] parameterValues)
+		#endregion
+
+		#region Execution
+
+		/// <summary>
+		/// Runs the command on a new connection, closed afterwards, or on the transaction's.
+		/// </summary>
+		private T Run<T>(DbCommand command, DbTransaction transaction, Func<DbCommand, T> run)
 		{
-			DbCommand command = GetStoredProcCommand(storedProcedureName);
-			command.Connection = connection;
+			if (transaction != null)
+			{
+				command.Connection = transaction.Connection;
+				command.Transaction = transaction;
+				return run(command);
+			}
+			using (DbConnection connection = CreateConnection())
+			{
+				connection.Open();
+				command.Connection = connection;
+				return run(command);
+			}
+		}
+
+		/// <summary>
+		/// Runs the stored procedure with the values given by position.
+		/// </summary>
+		private T RunStoredProc<T>(DbTransaction transaction, string storedProcedureName, object[] parameterValues, Func<DbCommand, T> run)
+		{
+			return Run(GetStoredProcCommand(storedProcedureName), transaction, delegate(DbCommand command)
+			{
+				SetParameterValues(command, parameterValues);
+				return run(command);
+			});
+		}
+
+		private void SetParameterValues(DbCommand command, object[] parameterValues)
+		{
 			DeriveParameters(command);
 			int i = 0;
 			foreach (DbParameter parameter in command.Parameters)
@@ -104,32 +137,26 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 				parameter.Value = i < parameterValues.Length && parameterValues[i] != null ? parameterValues[i] : DBNull.Value;
 				i++;
 			}
-			return command;
 		}
 
-		#endregion
-
-		#region Execution
-
-		private DbConnection OpenConnection()
+		/// <summary>
+		/// Without a transaction the reader owns its connection and closes it when it is closed.
+		/// </summary>
+		private IDataReader Read(DbCommand command, DbTransaction transaction, Action<DbCommand> prepare)
 		{
+			if (transaction != null)
+			{
+				command.Connection = transaction.Connection;
+				command.Transaction = transaction;
+				prepare(command);
+				return command.ExecuteReader();
+			}
 			DbConnection connection = CreateConnection();
-			connection.Open();
-			return connection;
-		}
-
-		private static void Enlist(DbCommand command, DbTransaction transaction)
-		{
-			command.Connection = transaction.Connection;
-			command.Transaction = transaction;
-		}
-
-		public virtual IDataReader ExecuteReader(DbCommand command)
-		{
-			DbConnection connection = OpenConnection();
 			try
 			{
+				connection.Open();
 				command.Connection = connection;
+				prepare(command);
 				return command.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch
@@ -139,116 +166,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			}
 		}
 
-		public virtual IDataReader ExecuteReader(DbCommand command, DbTransaction transaction)
+		private static void NoPreparation(DbCommand command)
 		{
-			Enlist(command, transaction);
-			return command.ExecuteReader();
-		}
-
-		public IDataReader ExecuteReader(string storedProcedureName, params object[] parameterValues)
-		{
-			DbConnection connection = OpenConnection();
-			try
-			{
-				return GetStoredProcCommand(connection, storedProcedureName, parameterValues).ExecuteReader(CommandBehavior.CloseConnection);
-			}
-			catch
-			{
-				connection.Close();
-				throw;
-			}
-		}
-
-		public IDataReader ExecuteReader(DbTransaction transaction, string storedProcedureName, params object[] parameterValues)
-		{
-			DbCommand command = GetStoredProcCommand(transaction.Connection, storedProcedureName, parameterValues);
-			return ExecuteReader(command, transaction);
-		}
-
-		public IDataReader ExecuteReader(CommandType commandType, string commandText)
-		{
-			return ExecuteReader(CreateCommand(commandType, commandText));
-		}
-
-		public IDataReader ExecuteReader(DbTransaction transaction, CommandType commandType, string commandText)
-		{
-			return ExecuteReader(CreateCommand(commandType, commandText), transaction);
-		}
-
-		public virtual int ExecuteNonQuery(DbCommand command)
-		{
-			using (DbConnection connection = OpenConnection())
-			{
-				command.Connection = connection;
-				return command.ExecuteNonQuery();
-			}
-		}
-
-		public virtual int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
-		{
-			Enlist(command, transaction);
-			return command.ExecuteNonQuery();
-		}
-
-		public int ExecuteNonQuery(string storedProcedureName, params object[] parameterValues)
-		{
-			using (DbConnection connection = OpenConnection())
-			{
-				return GetStoredProcCommand(connection, storedProcedureName, parameterValues).ExecuteNonQuery();
-			}
-		}
-
-		public int ExecuteNonQuery(DbTransaction transaction, string storedProcedureName, params object[] parameterValues)
-		{
-			return ExecuteNonQuery(GetStoredProcCommand(transaction.Connection, storedProcedureName, parameterValues), transaction);
-		}
-
-		public int ExecuteNonQuery(CommandType commandType, string commandText)
-		{
-			return ExecuteNonQuery(CreateCommand(commandType, commandText));
-		}
-
-		public int ExecuteNonQuery(DbTransaction transaction, CommandType commandType, string commandText)
-		{
-			return ExecuteNonQuery(CreateCommand(commandType, commandText), transaction);
-		}
-
-		public virtual object ExecuteScalar(DbCommand command)
-		{
-			using (DbConnection connection = OpenConnection())
-			{
-				command.Connection = connection;
-				return command.ExecuteScalar();
-			}
-		}
-
-		public virtual object ExecuteScalar(DbCommand command, DbTransaction transaction)
-		{
-			Enlist(command, transaction);
-			return command.ExecuteScalar();
-		}
-
-		public object ExecuteScalar(string storedProcedureName, params object[] parameterValues)
-		{
-			using (DbConnection connection = OpenConnection())
-			{
-				return GetStoredProcCommand(connection, storedProcedureName, parameterValues).ExecuteScalar();
-			}
-		}
-
-		public object ExecuteScalar(DbTransaction transaction, string storedProcedureName, params object[] parameterValues)
-		{
-			return ExecuteScalar(GetStoredProcCommand(transaction.Connection, storedProcedureName, parameterValues), transaction);
-		}
-
-		public object ExecuteScalar(CommandType commandType, string commandText)
-		{
-			return ExecuteScalar(CreateCommand(commandType, commandText));
-		}
-
-		public object ExecuteScalar(DbTransaction transaction, CommandType commandType, string commandText)
-		{
-			return ExecuteScalar(CreateCommand(commandType, commandText), transaction);
 		}
 
 		/// <summary>
@@ -265,32 +184,114 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			return dataSet;
 		}
 
-		public virtual DataSet ExecuteDataSet(DbCommand command)
+		public IDataReader ExecuteReader(DbCommand command)
 		{
-			using (DbConnection connection = OpenConnection())
-			{
-				command.Connection = connection;
-				return Fill(command);
-			}
+			return Read(command, null, NoPreparation);
 		}
 
-		public virtual DataSet ExecuteDataSet(DbCommand command, DbTransaction transaction)
+		public IDataReader ExecuteReader(DbCommand command, DbTransaction transaction)
 		{
-			Enlist(command, transaction);
-			return Fill(command);
+			return Read(command, transaction, NoPreparation);
+		}
+
+		public IDataReader ExecuteReader(string storedProcedureName, params object[] parameterValues)
+		{
+			return ExecuteReader(null, storedProcedureName, parameterValues);
+		}
+
+		public IDataReader ExecuteReader(DbTransaction transaction, string storedProcedureName, params object[] parameterValues)
+		{
+			return Read(GetStoredProcCommand(storedProcedureName), transaction, delegate(DbCommand command) { SetParameterValues(command, parameterValues); });
+		}
+
+		public IDataReader ExecuteReader(CommandType commandType, string commandText)
+		{
+			return Read(CreateCommand(commandType, commandText), null, NoPreparation);
+		}
+
+		public IDataReader ExecuteReader(DbTransaction transaction, CommandType commandType, string commandText)
+		{
+			return Read(CreateCommand(commandType, commandText), transaction, NoPreparation);
+		}
+
+		public int ExecuteNonQuery(DbCommand command)
+		{
+			return Run(command, null, c => c.ExecuteNonQuery());
+		}
+
+		public int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
+		{
+			return Run(command, transaction, c => c.ExecuteNonQuery());
+		}
+
+		public int ExecuteNonQuery(string storedProcedureName, params object[] parameterValues)
+		{
+			return RunStoredProc(null, storedProcedureName, parameterValues, c => c.ExecuteNonQuery());
+		}
+
+		public int ExecuteNonQuery(DbTransaction transaction, string storedProcedureName, params object[] parameterValues)
+		{
+			return RunStoredProc(transaction, storedProcedureName, parameterValues, c => c.ExecuteNonQuery());
+		}
+
+		public int ExecuteNonQuery(CommandType commandType, string commandText)
+		{
+			return ExecuteNonQuery(CreateCommand(commandType, commandText));
+		}
+
+		public int ExecuteNonQuery(DbTransaction transaction, CommandType commandType, string commandText)
+		{
+			return ExecuteNonQuery(CreateCommand(commandType, commandText), transaction);
+		}
+
+		public object ExecuteScalar(DbCommand command)
+		{
+			return Run(command, null, c => c.ExecuteScalar());
+		}
+
+		public object ExecuteScalar(DbCommand command, DbTransaction transaction)
+		{
+			return Run(command, transaction, c => c.ExecuteScalar());
+		}
+
+		public object ExecuteScalar(string storedProcedureName, params object[] parameterValues)
+		{
+			return RunStoredProc(null, storedProcedureName, parameterValues, c => c.ExecuteScalar());
+		}
+
+		public object ExecuteScalar(DbTransaction transaction, string storedProcedureName, params object[] parameterValues)
+		{
+			return RunStoredProc(transaction, storedProcedureName, parameterValues, c => c.ExecuteScalar());
+		}
+
+		public object ExecuteScalar(CommandType commandType, string commandText)
+		{
+			return ExecuteScalar(CreateCommand(commandType, commandText));
+		}
+
+		public object ExecuteScalar(DbTransaction transaction, CommandType commandType, string commandText)
+		{
+			return ExecuteScalar(CreateCommand(commandType, commandText), transaction);
+		}
+
+		public DataSet ExecuteDataSet(DbCommand command)
+		{
+			return Run(command, null, Fill);
+		}
+
+		public DataSet ExecuteDataSet(DbCommand command, DbTransaction transaction)
+		{
+			return Run(command, transaction, Fill);
 		}
 
 		public DataSet ExecuteDataSet(string storedProcedureName, params object[] parameterValues)
 		{
-			using (DbConnection connection = OpenConnection())
-			{
-				return Fill(GetStoredProcCommand(connection, storedProcedureName, parameterValues));
-			}
+			return RunStoredProc(null, storedProcedureName, parameterValues, Fill);
 		}
 
 		public DataSet ExecuteDataSet(DbTransaction transaction, string storedProcedureName, params object[] parameterValues)
 		{
-			return ExecuteDataSet(GetStoredProcCommand(transaction.Connection, storedProcedureName, parameterValues), transaction);
+			return RunStoredProc(transaction, storedProcedureName, parameterValues, Fill);
 		}
 
 		public DataSet ExecuteDataSet(CommandType commandType, string commandText)

@@ -14,7 +14,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 
 		protected override void DeriveParameters(DbCommand discoveryCommand)
 		{
-			discoveryCommand.Connection.Open();
 			SqlCommandBuilder.DeriveParameters((SqlCommand)discoveryCommand);
 		}
 	}
