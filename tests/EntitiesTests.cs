@@ -33,10 +33,9 @@ public class EntitiesTests
         Assert.Equal("B2", p.BatchNo);
         Assert.Equal(EntityState.Unchanged, p.EntityState);
 
-        Assert.True(p.IsValid);
+        Assert.Equal("", p.Error);
         p.Code = new string('9', 25);
         p.ProductCode = null;
-        Assert.False(p.IsValid);
         Assert.Contains("Code can not exceed 24 characters.", p.Error);
         Assert.Contains("Product Code cannot be null.", p.Error);
 

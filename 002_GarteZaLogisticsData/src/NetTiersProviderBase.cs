@@ -19,21 +19,13 @@ namespace GarteZa.Logistics.Data
 		private LoadPolicy currentLoadPolicy = LoadPolicy.DiscardChanges;
 
 		/// <summary>
-		/// 读取 useEntityFactory、enableEntityTracking、entityFactoryType 和 loadPolicy，并从 config 中移除
+		/// 读取 useEntityFactory 和 enableEntityTracking（缺省为 false），并从 config 中移除
 		/// </summary>
 		public override void Initialize(string name, NameValueCollection config)
 		{
 			base.Initialize(name, config);
 			useEntityFactory = ReadBoolean(config, "useEntityFactory");
 			enableEntityTracking = ReadBoolean(config, "enableEntityTracking");
-			string factoryType = config["entityFactoryType"];
-			if (!string.IsNullOrEmpty(factoryType))
-				entityCreationalFactoryType = Type.GetType(factoryType, true);
-			config.Remove("entityFactoryType");
-			string loadPolicy = config["loadPolicy"];
-			if (!string.IsNullOrEmpty(loadPolicy))
-				currentLoadPolicy = (LoadPolicy)Enum.Parse(typeof(LoadPolicy), loadPolicy, true);
-			config.Remove("loadPolicy");
 		}
 
 		private static bool ReadBoolean(NameValueCollection config, string key)

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Xml.Serialization;
 using GarteZa.Logistics.Entities;
@@ -65,11 +64,9 @@ namespace GarteZa.Logistics.Data.SqlClient
 
 		private static Dictionary<string, Procedure> LoadProcedures()
 		{
-			Assembly assembly = typeof(StoredProcedureProvider).Assembly;
-			string resource = Array.Find(assembly.GetManifestResourceNames(), delegate(string n) { return n.EndsWith("Procedures.xml"); });
 			XmlSerializer serializer = new XmlSerializer(typeof(Procedure[]), new XmlRootAttribute("procedures"));
 			Dictionary<string, Procedure> result = new Dictionary<string, Procedure>(StringComparer.OrdinalIgnoreCase);
-			using (Stream stream = assembly.GetManifestResourceStream(resource))
+			using (Stream stream = typeof(StoredProcedureProvider).Assembly.GetManifestResourceStream("Procedures.xml"))
 			{
 				foreach (Procedure procedure in (Procedure[])serializer.Deserialize(stream))
 					result[procedure.Owner + "." + procedure.Name] = procedure;

@@ -33,18 +33,9 @@ namespace GarteZa.Logistics.Entities
 	/// </summary>
 	public interface IEntity
 	{
-		string TableName { get; }
-		string[] TableColumns { get; }
 		EntityState EntityState { get; set; }
-		string EntityTrackingKey { get; set; }
 		bool IsEntityTracked { get; set; }
-		bool SuppressEntityEvents { get; set; }
 		object ParentCollection { get; set; }
-		bool IsDeleted { get; }
-		bool IsValid { get; }
-		void AcceptChanges();
-		void CancelChanges();
-		void MarkToDelete();
 	}
 
 	/// <summary>
@@ -86,7 +77,7 @@ namespace GarteZa.Logistics.Entities
 	/// 实体的基类：状态跟踪、属性变更通知与有效性验证
 	/// </summary>
 	[Serializable]
-	public abstract class EntityBase : IEntity, INotifyPropertyChanged, INotifyPropertyChanging, IDataErrorInfo
+	public abstract class EntityBase : IEntity, INotifyPropertyChanged, INotifyPropertyChanging
 	{
 		[NonSerialized]
 		private ValidationRules validationRules;
@@ -147,12 +138,6 @@ namespace GarteZa.Logistics.Entities
 		}
 
 		[XmlIgnore, Browsable(false)]
-		public bool IsNew
-		{
-			get { return EntityState == EntityState.Added; }
-		}
-
-		[XmlIgnore, Browsable(false)]
 		public bool IsDeleted
 		{
 			get { return EntityState == EntityState.Deleted; }
@@ -164,15 +149,6 @@ namespace GarteZa.Logistics.Entities
 		public virtual void AcceptChanges()
 		{
 			EntityState = EntityState.Unchanged;
-		}
-
-		/// <summary>
-		/// 标记为删除，保存时删除该记录
-		/// </summary>
-		public void MarkToDelete()
-		{
-			if (EntityState != EntityState.Added)
-				EntityState = EntityState.Deleted;
 		}
 
 		#region Validation
@@ -198,21 +174,6 @@ namespace GarteZa.Logistics.Entities
 		{
 		}
 
-		public void Validate()
-		{
-			ValidationRules.ValidateRules();
-		}
-
-		[XmlIgnore, Browsable(false)]
-		public bool IsValid
-		{
-			get
-			{
-				Validate();
-				return ValidationRules.BrokenRules.Count == 0;
-			}
-		}
-
 		/// <summary>
 		/// 所有未通过的验证规则的说明，每条一行；全部通过时为空串
 		/// </summary>
@@ -221,17 +182,8 @@ namespace GarteZa.Logistics.Entities
 		{
 			get
 			{
-				Validate();
-				return ValidationRules.GetBrokenRulesString(null);
-			}
-		}
-
-		string IDataErrorInfo.this[string columnName]
-		{
-			get
-			{
-				ValidationRules.ValidateRules(columnName);
-				return ValidationRules.GetBrokenRulesString(columnName);
+				ValidationRules.ValidateRules();
+				return ValidationRules.GetBrokenRulesString();
 			}
 		}
 

@@ -120,47 +120,26 @@ namespace GarteZa.Logistics.Entities.Validation
 		}
 
 		/// <summary>
-		/// 未通过的规则
-		/// </summary>
-		public List<ValidationRuleArgs> BrokenRules
-		{
-			get { return brokenRules; }
-		}
-
-		/// <summary>
 		/// 执行全部规则
 		/// </summary>
 		public void ValidateRules()
 		{
-			ValidateRules(null);
-		}
-
-		/// <summary>
-		/// 执行某个属性的规则；propertyName 为 null 时执行全部规则
-		/// </summary>
-		public void ValidateRules(string propertyName)
-		{
-			brokenRules.RemoveAll(delegate(ValidationRuleArgs a) { return propertyName == null || a.PropertyName == propertyName; });
+			brokenRules.Clear();
 			foreach (Rule rule in rules)
 			{
-				if (propertyName != null && rule.Args.PropertyName != propertyName)
-					continue;
 				if (!rule.Handler(target, rule.Args))
 					brokenRules.Add(rule.Args);
 			}
 		}
 
 		/// <summary>
-		/// 未通过的规则的说明，每条一行；propertyName 为 null 时取全部
+		/// 未通过的规则的说明，每条一行
 		/// </summary>
-		public string GetBrokenRulesString(string propertyName)
+		public string GetBrokenRulesString()
 		{
 			StringBuilder sb = new StringBuilder();
 			foreach (ValidationRuleArgs args in brokenRules)
-			{
-				if (propertyName == null || args.PropertyName == propertyName)
-					sb.Append(args.Description).Append(Environment.NewLine);
-			}
+				sb.Append(args.Description).Append(Environment.NewLine);
 			return sb.ToString();
 		}
 	}
