@@ -144,24 +144,12 @@ namespace GarteZa.Logistics.Data
 	}
 
 	/// <summary>
-	/// 由列枚举拼出 ORDER BY 子句（不含 ORDER BY）
+	/// 排序子句的生成器；各实体的 SortBuilder 由它派生
 	/// </summary>
 	public class SqlSortBuilder<EntityColumn>
 	{
-		private readonly List<string> columns = new List<string>();
-
 		public SqlSortBuilder()
 		{
-		}
-
-		public void Append(EntityColumn column, bool descending)
-		{
-			columns.Add(EntityHelper.GetColumnEnum(column).Name + (descending ? " DESC" : " ASC"));
-		}
-
-		public override string ToString()
-		{
-			return string.Join(", ", columns.ToArray());
 		}
 	}
 }
