@@ -11,6 +11,8 @@ fi
 if ! mysqladmin ping >/dev/null 2>&1; then
   service mariadb start
 fi
+# As in SQL Server, a backslash in a string literal is a plain character ('' is the only escape).
+mysql -uroot -e "SET GLOBAL sql_mode = CONCAT(@@GLOBAL.sql_mode, ',NO_BACKSLASH_ESCAPES')"
 mysql -uroot <<'SQL'
 CREATE DATABASE IF NOT EXISTS PELLEDEX CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS 'backend'@'localhost' IDENTIFIED BY 'backend';

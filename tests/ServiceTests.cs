@@ -139,6 +139,25 @@ public class ServiceTests
     }
 
     [Fact]
+    public void Queries_RunTheClientTextOnlyAsAConditionWithItsValuesAsParameters()
+    {
+        GarteZa.Logistics.Data.DataRepository.ProductBarCodeProvider.Insert(null, Db.BarCode(C1, @"B\1"));
+        Db.Execute("INSERT INTO ComProduct (CropName, ProductName, Pzwh) VALUES ('某某公司', '药品', 'Z1')");
+
+        Assert.Equal(C1, Assert.Single(service.GetProductBarCodeByWhere(@"(BatchNo = 'B\1' or Code in ('x', 'y')) and Code is not null", "[Code] desc")).Code);
+        Assert.Single(service.GetDistinctProduct(@"select distinct BatchNo from ProductBarCode where BatchNo = 'B\1'").Rows);
+        Assert.Throws<ArgumentException>(() => service.GetProductDQ("Pzwh = 'Z1'; DELETE FROM ComProduct"));
+        Assert.Throws<ArgumentException>(() => service.GetOutProductByWhere("ToCity = '济南'", "Code; DELETE FROM ComProduct"));
+        Assert.Null(service.GetDistinctProduct("delete from ComProduct"));
+        Assert.Equal(1, Count("ComProduct", "1=1"));
+
+        Response r = service.SaveCustomsData(List(Scanned(C2)), "HostName='H1'; DELETE FROM ComProduct", "In");
+        Assert.False(r.Result);
+        Assert.Equal(1, Count("ComProduct", "1=1"));
+        Assert.Equal(0, Count("ProductBarCodeTemp", "1=1"));
+    }
+
+    [Fact]
     public void SaveOutCustomsData_WritesTheConvertedOutFileAndMovesTheRows()
     {
         Clean(@"D:\Tmp\Out\op1\Out_Data_");

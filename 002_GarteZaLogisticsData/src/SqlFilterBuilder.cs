@@ -31,6 +31,15 @@ namespace GarteZa.Logistics.Data
 			this.index = index;
 		}
 
+		/// <summary>
+		/// 不对应列的参数，按字符串传递
+		/// </summary>
+		public SqlFilterParameter(string value, int index)
+		{
+			this.value = value;
+			this.index = index;
+		}
+
 		public string Name
 		{
 			get { return "@Param" + index; }
@@ -38,7 +47,7 @@ namespace GarteZa.Logistics.Data
 
 		public DbType DbType
 		{
-			get { return column.DbType; }
+			get { return column == null ? DbType.String : column.DbType; }
 		}
 
 		public object GetValue()
@@ -50,7 +59,7 @@ namespace GarteZa.Logistics.Data
 	/// <summary>
 	/// 查询条件的参数及引用这些参数的条件表达式
 	/// </summary>
-	public class SqlFilterParameterCollection : List<SqlFilterParameter>
+	public class SqlFilterParameterCollection : List<SqlFilterParameter>, IFilterParameterCollection
 	{
 		private string filterExpression = string.Empty;
 
@@ -58,6 +67,11 @@ namespace GarteZa.Logistics.Data
 		{
 			get { return filterExpression; }
 			set { filterExpression = value; }
+		}
+
+		public SqlFilterParameterCollection GetParameters()
+		{
+			return this;
 		}
 	}
 

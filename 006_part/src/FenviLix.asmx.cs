@@ -98,8 +98,10 @@ public class FileConverter
     {
         try
         {
-            ServerClient.BriveTix.ConversionWebserviceClient client = new ServerClient.BriveTix.ConversionWebserviceClient();
-            return client.transform(content);
+            using (ServerClient.BriveTix.ConversionWebserviceClient client = new ServerClient.BriveTix.ConversionWebserviceClient())
+            {
+                return client.transform(content);
+            }
         }
         catch
         {

@@ -71,6 +71,7 @@ namespace ServerClient
                 bool result = false;
                 string sqlstr = "";
                 string hostName = "";
+                sqlstrIn = SqlConditionParser.Normalize(sqlstrIn);
                 string[] arry = Regex.Split(sqlstrIn, "and", RegexOptions.IgnoreCase);
                 for (int i = 0; i < arry.Length; i++)
                 {
@@ -248,7 +249,7 @@ namespace ServerClient
         {
             TList<ProductBarCode> productBarCodes = new TList<ProductBarCode>();
             int count = 0;
-            productBarCodes = DataRepository.ProductBarCodeProvider.GetPaged(WhereStr, orderby, 0, int.MaxValue, out count);
+            productBarCodes = DataRepository.ProductBarCodeProvider.Find(null, SqlConditionParser.ParseWhere(WhereStr), SqlConditionParser.ParseOrderBy(orderby), 0, int.MaxValue, out count);
             return productBarCodes;
         }
 
@@ -309,6 +310,7 @@ namespace ServerClient
             bool result = false;
             try
             {
+                sqltxt = SqlConditionParser.Normalize(sqltxt);
                 if (productwmsout != null)
                 {
                     //insert temp
@@ -449,6 +451,7 @@ namespace ServerClient
             bool result = false;
             try
             {
+                sqltxt = SqlConditionParser.Normalize(sqltxt);
                 if (productback != null)
                 {
                     //insert temp
@@ -586,7 +589,7 @@ namespace ServerClient
         {
             TList<ProductWmsOutDtl> ProductWmsOutDtls = new TList<ProductWmsOutDtl>();
             int count = 0;
-            ProductWmsOutDtls = DataRepository.ProductWmsOutDtlProvider.GetPaged(WhereStr, orderby, 0, int.MaxValue, out count);
+            ProductWmsOutDtls = DataRepository.ProductWmsOutDtlProvider.Find(null, SqlConditionParser.ParseWhere(WhereStr), SqlConditionParser.ParseOrderBy(orderby), 0, int.MaxValue, out count);
             return ProductWmsOutDtls;
         }
         #endregion
@@ -601,7 +604,8 @@ namespace ServerClient
         {
             try
             {
-                DataSet ds = DataRepository.Provider.ExecuteDataSet(CommandType.Text, sqlstr);
+                SqlFilterParameterCollection query = SqlConditionParser.ParseSelect(sqlstr);
+                DataSet ds = SqlHelper.ExecuteDataTable(query.FilterExpression, CommandType.Text, SqlConditionParser.GetSqlParameters(query));
                 return ds.Tables[0];
             }
             catch
@@ -713,6 +717,7 @@ namespace ServerClient
             #region
             bool ok = false;
             string mess = "";
+            sqlstr = SqlConditionParser.Normalize(sqlstr);
             if (type.Equals("In"))
             {
                 if (SqlHelper.InsetDataToTemp("PRO_SAVEXMLFILES", sqlstr))
@@ -763,15 +768,16 @@ namespace ServerClient
 
         public static DataTable GetProduct(string where)
         {
-            string strSql = "select * from ComProduct where CropName like '%" + SqlText(where) + "%'";
-            DataSet dsCustomer = DataRepository.Provider.ExecuteDataSet(CommandType.Text, strSql);
+            string strSql = "select * from ComProduct where CropName like @CropName";
+            DataSet dsCustomer = SqlHelper.ExecuteDataTable(strSql, CommandType.Text, new SqlParameter("@CropName", "%" + where + "%"));
             return dsCustomer.Tables[0];
         }
 
         public static DataTable GetProductDQ(string where)
         {
-            string strSql = "select ID, CropName, ProductName, Pzwh, CropJc, PhoneNo, UserDef1, UserDef2, UserDef3, UserDef4, UserDef5, UserDef6,GETDATE() as OperatorDate from ComProduct where " + where;
-            DataSet dsCustomer = DataRepository.Provider.ExecuteDataSet(CommandType.Text, strSql);
+            SqlFilterParameterCollection condition = SqlConditionParser.ParseWhere(where);
+            string strSql = "select ID, CropName, ProductName, Pzwh, CropJc, PhoneNo, UserDef1, UserDef2, UserDef3, UserDef4, UserDef5, UserDef6,GETDATE() as OperatorDate from ComProduct where " + condition.FilterExpression;
+            DataSet dsCustomer = SqlHelper.ExecuteDataTable(strSql, CommandType.Text, SqlConditionParser.GetSqlParameters(condition));
             return dsCustomer.Tables[0];
         }
         #endregion

@@ -245,14 +245,14 @@ namespace ServerClient
         //转换xml
         public static string Convert(string content)
         {
-            ConversionWebserviceClient client;
             // Construction and call share one catch, so missing endpoint configuration and network
-            // faults both come back as an empty string.
+            // faults both come back as an empty string. The client is closed (aborted when faulted).
             try
             {
-                client = new ConversionWebserviceClient();
-              return client.transform(content);
-
+                using (ConversionWebserviceClient client = new ConversionWebserviceClient())
+                {
+                    return client.transform(content);
+                }
             }
             catch
             {
