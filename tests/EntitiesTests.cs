@@ -71,6 +71,27 @@ public class EntitiesTests
     }
 
     [Fact]
+    public void NewEntities_CopyCompareAndReportNoChangeBeforeAcceptChanges()
+    {
+        ProductBarCode fresh = new ProductBarCode();
+        Assert.Null(fresh.Code);
+        Assert.True(fresh.Copy().Equals(fresh));
+        Assert.False(fresh.HasDataChanged());
+        Assert.False(fresh.IsPropertyChanged(ProductBarCodeColumn.Code));
+        ProductWmsOutDtl outDtl = new ProductWmsOutDtl();
+        Assert.True(outDtl.Copy().Equals(outDtl));
+        Assert.False(outDtl.HasDataChanged());
+
+        ProductBack a = new ProductBack();
+        a.CorpName = "B";
+        ProductBack b = new ProductBack();
+        b.CorpName = "A";
+        var backs = new System.Collections.Generic.List<ProductBack> { a, b };
+        backs.Sort(new ProductBackComparer());
+        Assert.Same(b, backs[0]);
+    }
+
+    [Fact]
     public void TListOfProductBarCode_RoundTripsThroughXmlSerializer()
     {
         TList<ProductBarCode> list = new TList<ProductBarCode>();

@@ -546,11 +546,13 @@ namespace GarteZa.Logistics.Entities
         /// </returns>
         public bool IsPropertyChanged(ComCustomerColumn column)
         {
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
 			switch(column)
 			{
 				case ComCustomerColumn.Id:
-					// Reads _originalData directly. It is set only by AcceptChanges, so calling
-					// this before AcceptChanges dereferences null.
 					return !(this.entityData.Id == this._originalData.Id);
 				case ComCustomerColumn.CustomerName:
 					return !(this.entityData.CustomerName == this._originalData.CustomerName);
@@ -586,9 +588,13 @@ namespace GarteZa.Logistics.Entities
         /// </returns>
         public bool HasDataChanged()
         {
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
 			bool result = false;
-			// Uses the same baseline as IsPropertyChanged, so it needs AcceptChanges to have run
-			// first. The short-circuit stops at the first differing column.
+			// Uses the same baseline as IsPropertyChanged. The short-circuit stops at the first
+			// differing column.
 			result = result || !(this.entityData.Id == this._originalData.Id);
 			result = result || !(this.entityData.CustomerName == this._originalData.CustomerName);
 			result = result || !(this.entityData.Province == this._originalData.Province);
@@ -637,8 +643,8 @@ namespace GarteZa.Logistics.Entities
 		{
 			// Includes every mutable field, so the hash changes whenever any property is edited.
 			// An entity stored in a hashed set or as a dictionary key, then edited, can no longer
-			// be found there. The string fields must be non-null here.
-			return Id.GetHashCode() ^ CustomerName.GetHashCode() ^ Province.GetHashCode() ^ City.GetHashCode() ^ Country.GetHashCode();
+			// be found there. A null string field counts as 0.
+			return Id.GetHashCode() ^ (CustomerName == null ? 0 : CustomerName.GetHashCode()) ^ (Province == null ? 0 : Province.GetHashCode()) ^ (City == null ? 0 : City.GetHashCode()) ^ (Country == null ? 0 : Country.GetHashCode());
 		}
 		
 		/// <summary>
@@ -997,6 +1003,7 @@ namespace GarteZa.Logistics.Entities
 		/// </summary>
 		public ComCustomerComparer()
 		{
+			whichComparison = ComCustomerColumn.Id;
 		}
 
 		public ComCustomerComparer(ComCustomerColumn column)
@@ -1023,8 +1030,7 @@ namespace GarteZa.Logistics.Entities
 		public int Compare(ComCustomer a, ComCustomer b)
 		{
 			// A new property comparer is built on every call and compares by the column name as
-			// text. A comparer created with the default constructor compares on the enum's default
-			// column.
+			// text. A comparer created with the default constructor compares on the first column (Id).
 			EntityPropertyComparer c = new EntityPropertyComparer(this.whichComparison.ToString());
 			return c.Compare(a, b);
 		}

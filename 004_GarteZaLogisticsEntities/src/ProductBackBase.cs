@@ -1147,12 +1147,14 @@ namespace GarteZa.Logistics.Entities
 		/// </returns>
 		public bool IsPropertyChanged(ProductBackColumn column)
 		{
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
 			switch (column)
 			{
 				case ProductBackColumn.CorpName:
-					// _originalData is set only by AcceptChanges. Before the first AcceptChanges
-					// this throws NullReferenceException for every listed column, while unknown
-					// columns return false.
+					// Unknown columns return false.
 					return entityData.CorpName != _originalData.CorpName;
 				case ProductBackColumn.ProductName:
 					return entityData.ProductName != _originalData.ProductName;
@@ -1211,8 +1213,11 @@ namespace GarteZa.Logistics.Entities
 		/// <returns>True if the underlying data has been changed.</returns>
 		public bool HasDataChanged()
 		{
-			// This throws NullReferenceException if AcceptChanges has never run, because
-			// _originalData is still null. Every field is compared with no early exit.
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
+			// Every field is compared with no early exit.
 			bool result = false;
 			result = result || entityData.CorpName != _originalData.CorpName;
 			result = result || entityData.ProductName != _originalData.ProductName;
@@ -1273,10 +1278,10 @@ namespace GarteZa.Logistics.Entities
 		/// <returns>A hash code for the current <see cref="T:System.Object"/>.</returns>
 		public override int GetHashCode()
 		{			
-			// Every string field is dereferenced here, so a null in any of them throws. Fields
-			// start as empty strings, but the setters accept null. Because XOR is order-free,
+			// A null string field counts as 0 (fields start as empty strings, but the setters
+			// accept null). Because XOR is order-free,
 			// swapping two equal-hash values across fields leaves the hash unchanged.
-			return this.CorpName.GetHashCode() ^ this.ProductName.GetHashCode() ^ this.Pzwh.GetHashCode() ^ this.OutDate.GetHashCode() ^ this.BatchNo.GetHashCode() ^ this.SafeNameOperator.GetHashCode() ^ this.OprDate.GetHashCode() ^ this.ToProvince.GetHashCode() ^ this.Code.GetHashCode() ^ this.ToCity.GetHashCode() ^ this.ToCounty.GetHashCode() ^ this.ToUnit.GetHashCode() ^ this.OutQty.GetHashCode() ^ this.ProductCode.GetHashCode() ^ this.CropCode.GetHashCode() ^ this.GeneralName.GetHashCode() ^ this.XmlStatus.GetHashCode();
+			return (this.CorpName == null ? 0 : this.CorpName.GetHashCode()) ^ (this.ProductName == null ? 0 : this.ProductName.GetHashCode()) ^ (this.Pzwh == null ? 0 : this.Pzwh.GetHashCode()) ^ (this.OutDate == null ? 0 : this.OutDate.GetHashCode()) ^ (this.BatchNo == null ? 0 : this.BatchNo.GetHashCode()) ^ (this.SafeNameOperator == null ? 0 : this.SafeNameOperator.GetHashCode()) ^ (this.OprDate == null ? 0 : this.OprDate.GetHashCode()) ^ (this.ToProvince == null ? 0 : this.ToProvince.GetHashCode()) ^ (this.Code == null ? 0 : this.Code.GetHashCode()) ^ (this.ToCity == null ? 0 : this.ToCity.GetHashCode()) ^ (this.ToCounty == null ? 0 : this.ToCounty.GetHashCode()) ^ (this.ToUnit == null ? 0 : this.ToUnit.GetHashCode()) ^ this.OutQty.GetHashCode() ^ (this.ProductCode == null ? 0 : this.ProductCode.GetHashCode()) ^ (this.CropCode == null ? 0 : this.CropCode.GetHashCode()) ^ (this.GeneralName == null ? 0 : this.GeneralName.GetHashCode()) ^ (this.XmlStatus == null ? 0 : this.XmlStatus.GetHashCode());
 		}
 		
 		/// <summary>

@@ -19,6 +19,7 @@ namespace GarteZa.Logistics.Entities
 		/// </summary>
 		public ProductBackComparer()
 		{
+			whichComparison = ProductBackColumn.CorpName;
 		}
 		
 		/// <summary>

@@ -64,7 +64,7 @@ namespace GarteZa.Logistics.Entities
 	public class ProductBarCodeComparer : IComparer<ProductBarCode>
 	{
 		/// <summary>
-		/// With the parameterless constructor this holds the enum's default member until
+		/// With the parameterless constructor this holds the first column (Code) until
 		/// WhichComparison is set.
 		/// </summary>
 		private ProductBarCodeColumn whichComparison;
@@ -72,7 +72,7 @@ namespace GarteZa.Logistics.Entities
 		/// <summary>
 		/// Construct new instance of ProductBarCodeComparer
 		/// </summary>
-		public ProductBarCodeComparer(){}
+		public ProductBarCodeComparer() : this(ProductBarCodeColumn.Code) {}
 
 		/// <summary>
 		/// Construct new instance of ProductBarCodeComparer

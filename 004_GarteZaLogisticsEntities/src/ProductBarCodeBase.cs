@@ -1385,6 +1385,10 @@ namespace GarteZa.Logistics.Entities
 		/// </returns>
 		public bool IsPropertyChanged(ProductBarCodeColumn column)
 		{
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
 			// Each column is compared with the snapshot from the last AcceptChanges. String
 			// comparison is by value.
 			switch (column)
@@ -1477,6 +1481,10 @@ namespace GarteZa.Logistics.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
 			bool _hasDataChanged = false; 
 			_hasDataChanged = _hasDataChanged || (this.entityData.Code != this._originalData.Code);
 			_hasDataChanged = _hasDataChanged || (this.entityData.ProductCode != this._originalData.ProductCode);
@@ -1552,35 +1560,35 @@ namespace GarteZa.Logistics.Entities
 		/// <returns>A hash code for this <see cref="GarteZa.Logistics.Entities.ProductBarCode"/>.</returns>
 		public override int GetHashCode()
 		{
-			return this.Code.GetHashCode() ^ 
-					this.ProductCode.GetHashCode() ^ 
-					this.ProdutName.GetHashCode() ^ 
-					this.CropCode.GetHashCode() ^ 
-					this.CorpName.GetHashCode() ^ 
-					this.GeneralName.GetHashCode() ^ 
-					this.BatchNo.GetHashCode() ^ 
-					this.Specification.GetHashCode() ^ 
-					this.MinPackUnit.GetHashCode() ^ 
-					this.MinTagUnit.GetHashCode() ^ 
-					this.TagPackratio.GetHashCode() ^ 
-					this.TagRatio.GetHashCode() ^ 
-					this.ProductDate.GetHashCode() ^ 
-					this.SafeNameOperator.GetHashCode() ^ 
-					this.Oprdate.GetHashCode() ^ 
-					this.Pzwh.GetHashCode() ^ 
-					this.EntryDate.GetHashCode() ^ 
-					this.EntryUnit.GetHashCode() ^ 
-					this.Code2.GetHashCode() ^ 
-					this.Code3.GetHashCode() ^ 
-					this.Code4.GetHashCode() ^ 
-					this.CodeTag.GetHashCode() ^ 
-					this.XmlStatus.GetHashCode() ^ 
-					this.TaskNo.GetHashCode() ^ 
-					this.HostName.GetHashCode() ^ 
-					this.UserDef1.GetHashCode() ^ 
-					this.UserDef2.GetHashCode() ^ 
-					this.UserDef3.GetHashCode() ^ 
-					this.UserDef4.GetHashCode();
+			return (this.Code == null ? 0 : this.Code.GetHashCode()) ^ 
+					(this.ProductCode == null ? 0 : this.ProductCode.GetHashCode()) ^ 
+					(this.ProdutName == null ? 0 : this.ProdutName.GetHashCode()) ^ 
+					(this.CropCode == null ? 0 : this.CropCode.GetHashCode()) ^ 
+					(this.CorpName == null ? 0 : this.CorpName.GetHashCode()) ^ 
+					(this.GeneralName == null ? 0 : this.GeneralName.GetHashCode()) ^ 
+					(this.BatchNo == null ? 0 : this.BatchNo.GetHashCode()) ^ 
+					(this.Specification == null ? 0 : this.Specification.GetHashCode()) ^ 
+					(this.MinPackUnit == null ? 0 : this.MinPackUnit.GetHashCode()) ^ 
+					(this.MinTagUnit == null ? 0 : this.MinTagUnit.GetHashCode()) ^ 
+					(this.TagPackratio == null ? 0 : this.TagPackratio.GetHashCode()) ^ 
+					(this.TagRatio == null ? 0 : this.TagRatio.GetHashCode()) ^ 
+					(this.ProductDate == null ? 0 : this.ProductDate.GetHashCode()) ^ 
+					(this.SafeNameOperator == null ? 0 : this.SafeNameOperator.GetHashCode()) ^ 
+					(this.Oprdate == null ? 0 : this.Oprdate.GetHashCode()) ^ 
+					(this.Pzwh == null ? 0 : this.Pzwh.GetHashCode()) ^ 
+					(this.EntryDate == null ? 0 : this.EntryDate.GetHashCode()) ^ 
+					(this.EntryUnit == null ? 0 : this.EntryUnit.GetHashCode()) ^ 
+					(this.Code2 == null ? 0 : this.Code2.GetHashCode()) ^ 
+					(this.Code3 == null ? 0 : this.Code3.GetHashCode()) ^ 
+					(this.Code4 == null ? 0 : this.Code4.GetHashCode()) ^ 
+					(this.CodeTag == null ? 0 : this.CodeTag.GetHashCode()) ^ 
+					(this.XmlStatus == null ? 0 : this.XmlStatus.GetHashCode()) ^ 
+					(this.TaskNo == null ? 0 : this.TaskNo.GetHashCode()) ^ 
+					(this.HostName == null ? 0 : this.HostName.GetHashCode()) ^ 
+					(this.UserDef1 == null ? 0 : this.UserDef1.GetHashCode()) ^ 
+					(this.UserDef2 == null ? 0 : this.UserDef2.GetHashCode()) ^ 
+					(this.UserDef3 == null ? 0 : this.UserDef3.GetHashCode()) ^ 
+					(this.UserDef4 == null ? 0 : this.UserDef4.GetHashCode());
 		}
 		
 		#endregion		

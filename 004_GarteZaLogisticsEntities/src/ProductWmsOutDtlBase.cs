@@ -1088,11 +1088,13 @@ private ProductWmsOutDtlEntityData _originalData;
 		/// <param name="column"><see cref="ProductWmsOutDtlColumn"/> enumeration</param>
 		public bool IsPropertyChanged(ProductWmsOutDtlColumn column)
 		{
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
 			switch (column)
 			{
 				case ProductWmsOutDtlColumn.CorpName:
-					// Reads _originalData directly, so this throws NullReferenceException until
-					// AcceptChanges has stored an original snapshot at least once.
 					return this._entityData.CorpName != this._originalData.CorpName;
 					
 				case ProductWmsOutDtlColumn.ProductName:
@@ -1162,8 +1164,12 @@ private ProductWmsOutDtlEntityData _originalData;
 		/// </summary>		
 		public bool HasDataChanged()
 		{
+			// Without a snapshot (AcceptChanges never ran) the current data counts as the original,
+			// as in GetOriginalEntity.
+			if (_originalData == null)
+				return false;
 			bool result = false;
-			// Needs _originalData from an earlier AcceptChanges, as IsPropertyChanged does. The ||
+			// Compares with _originalData from the last AcceptChanges, as IsPropertyChanged does. The ||
 			// short-circuits, so once one field differs the remaining comparisons are skipped.
 			result = result || this._entityData.CorpName != _originalData.CorpName;
 			result = result || this._entityData.ProductName != _originalData.ProductName;
@@ -1221,8 +1227,8 @@ private ProductWmsOutDtlEntityData _originalData;
 		{
 			// XOR of every field's hash, so it changes whenever any property changes, and an
 			// entity's bucket in a hashed collection moves as it is edited. A null string field
-			// throws here. Two fields holding the same value cancel each other out.
-			return CorpName.GetHashCode() ^ ProductName.GetHashCode() ^ Pzwh.GetHashCode() ^ OutDate.GetHashCode() ^ BatchNo.GetHashCode() ^ SafeNameOperator.GetHashCode() ^ OprDate.GetHashCode() ^ ToProvince.GetHashCode() ^ Code.GetHashCode() ^ ToCity.GetHashCode() ^ ToCounty.GetHashCode() ^ ToUnit.GetHashCode() ^ OutQty.GetHashCode() ^ ProductCode.GetHashCode() ^ CropCode.GetHashCode() ^ GeneralName.GetHashCode() ^ XmlStatus.GetHashCode();
+			// counts as 0. Two fields holding the same value cancel each other out.
+			return (CorpName == null ? 0 : CorpName.GetHashCode()) ^ (ProductName == null ? 0 : ProductName.GetHashCode()) ^ (Pzwh == null ? 0 : Pzwh.GetHashCode()) ^ (OutDate == null ? 0 : OutDate.GetHashCode()) ^ (BatchNo == null ? 0 : BatchNo.GetHashCode()) ^ (SafeNameOperator == null ? 0 : SafeNameOperator.GetHashCode()) ^ (OprDate == null ? 0 : OprDate.GetHashCode()) ^ (ToProvince == null ? 0 : ToProvince.GetHashCode()) ^ (Code == null ? 0 : Code.GetHashCode()) ^ (ToCity == null ? 0 : ToCity.GetHashCode()) ^ (ToCounty == null ? 0 : ToCounty.GetHashCode()) ^ (ToUnit == null ? 0 : ToUnit.GetHashCode()) ^ OutQty.GetHashCode() ^ (ProductCode == null ? 0 : ProductCode.GetHashCode()) ^ (CropCode == null ? 0 : CropCode.GetHashCode()) ^ (GeneralName == null ? 0 : GeneralName.GetHashCode()) ^ (XmlStatus == null ? 0 : XmlStatus.GetHashCode());
 		}			
 		#endregion GetHashCode
 
