@@ -181,6 +181,20 @@ public class ServiceTests
     }
 
     [Fact]
+    public void SaveOutAndBackCustomsData_FailWhenARowCannotBeStaged()
+    {
+        ProductWmsOutDtl tooLong = Db.Out(new string('9', 200), "济南");
+        Response r = service.SaveOutCustomsData(List(Db.Out("O1", "济南"), tooLong), "Operator='op1'", "Out");
+        Assert.False(r.Result);
+        Assert.StartsWith("插入临时表数据异常", r.Message);
+        Assert.Equal(0, Count("ProductWmsOutDtl", "1=1"));
+
+        Response back = service.SaveBackCustomsData(List(Db.Back(new string('9', 200), "B1")), "BatchNo='B1'", "2");
+        Assert.False(back.Result);
+        Assert.Equal("插入临时表数据异常", back.Message);
+    }
+
+    [Fact]
     public void SaveOutCustomsData_FailsWhenTheServiceRejectsTheDocument()
     {
         ProductWmsOutDtl bad = Db.Out("O1", "济南");
@@ -200,7 +214,9 @@ public class ServiceTests
         Response r = service.SaveBackCustomsData(List(Db.Back("K1", "B1")), "BatchNo='B1'", "1");
         Assert.True(r.Result, r.Message);
         Assert.Equal("退库文件生成成功", r.Message);
-        Assert.Contains("code=\"K1\"", File.ReadAllText(Assert.Single(Files(@"D:\Tmp\Back\op1\Back_Data_"))));
+        string file = Assert.Single(Files(@"D:\Tmp\Back\op1\Back_Data_"));
+        Assert.EndsWith("_B1_op1_通用名.xml", file);
+        Assert.Contains("code=\"K1\"", File.ReadAllText(file));
         Assert.Equal(0, Count("ProductBarCode", "Code2 = 'K1'"));
 
         Assert.True(service.SaveBackCustomsData(List(Db.Back("K2", "B2")), "BatchNo='B2'", "2").Result);

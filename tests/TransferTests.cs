@@ -76,6 +76,14 @@ public class TransferTests
         Assert.Equal(0, Count("ProductBarCode", "1=1"));
         Assert.Equal(1, Count("ProductBack", "Code = 'K1'"));
         Assert.Equal(0, Count("ProductBackTemp", "1=1"));
+
+        Db.Execute("INSERT INTO ProductWmsOutDtl (Code, BatchNo) VALUES ('K2', 'B2')");
+        Db.Execute("INSERT INTO ProductBackTemp (Code, BatchNo) VALUES ('K2', 'B2')");
+        File.WriteAllText("back.xml", "<a/>");
+        Assert.Equal("删除失败", SqlHelper.TranDeleteBackData("BatchNo='B2'", "back.xml", "1"));
+        Assert.False(File.Exists("back.xml"));
+        Assert.Equal(1, Count("ProductWmsOutDtl", "Code = 'K2'"));
+        Assert.Equal(0, Count("ProductBackTemp", "1=1"));
     }
 
     [Fact]

@@ -72,7 +72,7 @@ namespace ServerClient
                 string sqlstr = "";
                 string hostName = "";
                 sqlstrIn = SqlConditionParser.Normalize(sqlstrIn);
-                string[] arry = Regex.Split(sqlstrIn, "and", RegexOptions.IgnoreCase);
+                string[] arry = Regex.Split(sqlstrIn, @"\band\b", RegexOptions.IgnoreCase);
                 for (int i = 0; i < arry.Length; i++)
                 {
                     if (arry[i].Contains("HostName"))
@@ -85,7 +85,7 @@ namespace ServerClient
                 WriteLogFile.WriteLog("包含HostName的sql参数： " + sqlstr + " 传入类型参数： " + strType + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                 sqlstr = sqlstrIn;
                 string message = null;
-                if (productBarCodeList != null || productBarCodeList.Count > 0)
+                if (productBarCodeList != null && productBarCodeList.Count > 0)
                 {
                     //insert temp
                     string sqlstr1 = @"Insert into ProductBarCodeTemp(Code, ProductCode, ProdutName, CropCode, CorpName, GeneralName, BatchNo, Specification, MinPackUnit, MinTagUnit, TagPackratio, TagRatio, ProductDate, Operator, Oprdate, Pzwh, EntryDate, EntryUnit, Code2, Code3, Code4, CodeTag, XmlStatus,HostName,UserDef1,MinPackingUnit)
@@ -122,7 +122,7 @@ namespace ServerClient
                                 new SqlParameter("@TagRatio", pbc.TagRatio),
                                 new SqlParameter("@ProductDate", pbc.ProductDate),
                                 new SqlParameter("@Operator", pbc.SafeNameOperator),
-                                new SqlParameter("@Oprdate", pbc.ProductDate),
+                                new SqlParameter("@Oprdate", pbc.Oprdate),
                                 new SqlParameter("@Pzwh", pbc.Pzwh),
                                 new SqlParameter("@EntryDate", EntryDate),
                                 new SqlParameter("@EntryUnit", pbc.EntryUnit),
@@ -346,6 +346,7 @@ namespace ServerClient
                         {
                             responseResult.Result = false;
                             responseResult.Message = "插入临时表数据异常" + ex.Message;
+                            return responseResult;
                         }
                     }
                     //判断临时表与主表是否关联有主键 检测到重码
@@ -483,6 +484,7 @@ namespace ServerClient
                         {
                             responseResult.Result = false;
                             responseResult.Message = "插入临时表数据异常";
+                            return responseResult;
                         }
                     }
                     //判断临时表与主表是否关联有主键 检测到重码

@@ -11,7 +11,7 @@ namespace ServerClient
     {
         private static string sqlstr = "";
         private static string TagRatio = "";
-        public static string RootPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
+        public static string RootPath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\";
         /// <summary>
         /// 转换产品入库临时数据到公司入库
         /// </summary>
@@ -441,6 +441,8 @@ namespace ServerClient
             }
             companySend = new CompanyBack();
             companySend.CorpName = backdtl.Rows[0]["CorpName"].ToString();
+            DataTable products = GarteZa.Logistics.Data.DataRepository.Provider.ExecuteDataSet(CommandType.Text, "SELECT distinct GeneralName FROM ProductBackTemp WHERE " + str).Tables[0];
+            productname = products.Rows.Count > 0 ? products.Rows[0]["GeneralName"].ToString() : "";
             companySend.DataType = "wareHouseBack";
             companySend.Version = "1.1";
             companySend.BatchList = GetBackBatchList(backdtl);
@@ -503,7 +505,7 @@ namespace ServerClient
                 batch.ToCounty = outDtlList.Rows[i]["ToCounty"] == null ? "" : outDtlList.Rows[i]["ToCounty"].ToString();
                 batch.ToUnit = outDtlList.Rows[i]["ToUnit"] == null ? "" : outDtlList.Rows[i]["ToUnit"].ToString();
                 batch.ToProvince = outDtlList.Rows[i]["ToProvince"] == null ? "" : outDtlList.Rows[i]["ToProvince"].ToString();
-                batch.OutQty = outDtlList.Rows[i]["OutQty"] != null ? Convert.ToInt32(outDtlList.Rows[i]["OutQty"].ToString()) : 0;
+                batch.OutQty = outDtlList.Rows[i]["OutQty"] != DBNull.Value ? Convert.ToInt32(outDtlList.Rows[i]["OutQty"].ToString()) : 0;
                 batch.Operator = outDtlList.Rows[i]["Operator"] == null ? "" : outDtlList.Rows[i]["Operator"].ToString();
                 batch.OprDate = outDtlList.Rows[i]["OprDate"] == null ? "" : outDtlList.Rows[i]["OprDate"].ToString();
                 BatchList.Add(batch);
@@ -663,7 +665,7 @@ namespace ServerClient
                     string sql = "select ProductName,UserDef1,UserDef2  from ComProduct where ProductName=@ProductName and Pzwh=@Pzwh";
                     System.Data.DataTable dt = ComCustomerManager.Helper.SqlHelper.ExecuteDataTable(sql, new SqlParameter[] { new SqlParameter("@ProductName", outproduct), new SqlParameter("@Pzwh", pzwh) });
 
-                    string dateTimestr = DateTime.Now.ToString("yyyyMMddhhmmss");
+                    string dateTimestr = DateTime.Now.ToString("yyyyMMddHHmmss");
                     string pathstr = "";
                     if (dt.Rows.Count == 0)
                     {//测试数据
@@ -695,16 +697,16 @@ namespace ServerClient
                         mess = ComCustomerManager.Helper.SqlHelper.TranDeleteData(str, pathstr, save);
 
                         WriteLogFile.WriteLog(mess + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
-                        if (SpliceStr != "")
-                        {
-                            str = str.Replace(SpliceStr, "");
-                        }
                         System.Threading.Thread.Sleep(2000);
                     }
                     else
                     {
                         mess = "生成失败";
                         WriteLogFile.WriteLog(mess + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
+                    }
+                    if (SpliceStr != "")
+                    {
+                        str = str.Replace(SpliceStr, "");
                     }
                 }
             }
@@ -743,7 +745,7 @@ namespace ServerClient
                 string outproduct = product;
                 //根据不同的企业定义规则保存到不同的目录下
                 string pathstr = "";
-                string dateTimestr = DateTime.Now.ToString("yyyyMMddhhmmss");
+                string dateTimestr = DateTime.Now.ToString("yyyyMMddHHmmss");
                 pathstr = "D:\\Tmp\\In\\" + dtbi.Rows[i]["Operator"] + "\\";
 
                 if (!Directory.Exists(pathstr))
@@ -892,7 +894,7 @@ namespace ServerClient
                 System.Data.DataTable dt = ComCustomerManager.Helper.SqlHelper.ExecuteDataTable(sql, new SqlParameter[] { new SqlParameter("@ProductName", productname), new SqlParameter("@Pzwh", pzwh) });
 
                 string dateTimestr = "";
-                dateTimestr = DateTime.Now.ToString("yyyyMMddhhmmss");
+                dateTimestr = DateTime.Now.ToString("yyyyMMddHHmmss");
                 string datestr = "";
                 datestr = DateTime.Now.ToString("yyyyMMdd");
                 string pathstr = "";
@@ -926,16 +928,16 @@ namespace ServerClient
 
                     mess = ComCustomerManager.Helper.SqlHelper.TranDeleteOutData(str, pathstr, save);
                     WriteLogFile.WriteLog("更新临时表、插入主表、删除临时表返回值：" + mess + "，操作时间： " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
-                    if (SpliceStr != "")
-                    {
-                        str = str.Replace(SpliceStr, "");
-                    }
                     System.Threading.Thread.Sleep(3000);
                 }
                 else
                 {
                     WriteLogFile.WriteLog("生成出库数据失败，文件名为：" + pathstr + "，操作时间： " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                     mess = "生成出库失败";
+                }
+                if (SpliceStr != "")
+                {
+                    str = str.Replace(SpliceStr, "");
                 }
             }
             return mess;
@@ -967,7 +969,7 @@ namespace ServerClient
                 System.Data.DataTable dt = ComCustomerManager.Helper.SqlHelper.ExecuteDataTable(sql, new SqlParameter[] { new SqlParameter("@ProductName", productname) });
 
                 string dateTimestr = "";
-                dateTimestr = DateTime.Now.ToString("yyyyMMddhhmmss");
+                dateTimestr = DateTime.Now.ToString("yyyyMMddHHmmss");
 
                 string pathstr = "";
                 if (dt.Rows.Count != 0)
@@ -993,16 +995,16 @@ namespace ServerClient
 
                     mess = ComCustomerManager.Helper.SqlHelper.TranDeleteBackData(str, pathstr, uploadtype);
                     WriteLogFile.WriteLog("更新临时表、插入主表、删除临时表返回值：" + mess + "，操作时间： " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
-                    if (SpliceStr != "")
-                    {
-                        str = str.Replace(SpliceStr, "");
-                    }
                     System.Threading.Thread.Sleep(3000);
                 }
                 else
                 {
                     WriteLogFile.WriteLog("生成出库数据失败，文件名为：" + pathstr + "，操作时间： " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                     mess = "生成出库失败";
+                }
+                if (SpliceStr != "")
+                {
+                    str = str.Replace(SpliceStr, "");
                 }
             }
             return mess;

@@ -419,10 +419,7 @@ namespace ComCustomerManager.Helper
                                 // staged return codes.
                                 sqlcmd.CommandText = "Delete ProductBarCode where  Code2 in (select code from ProductBackTemp  where " + sqltxt + ")";
                                 int delbarcode = sqlcmd.ExecuteNonQuery();
-                                // This check has no else branch. When no barcode row matched, the
-                                // result stays empty and the transaction is neither committed nor
-                                // rolled back here. Disposing the connection then discards the
-                                // uncommitted deletes.
+                                // When no barcode row matched, the move fails as the other steps do.
                                 if (delbarcode > 0)
                                 {
                                     ServerClient.WriteLogFile.WriteLog("删除行数入库行数:" + delbarcode.ToString() + "   " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
@@ -468,6 +465,18 @@ namespace ComCustomerManager.Helper
                                         sqlcmd.ExecuteNonQuery();
                                         tranRet = "插入失败";
                                     }
+                                }
+                                else
+                                {
+                                    ServerClient.WriteLogFile.WriteLog("删除失败:" + delbarcode.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
+                                    sqlTran.Rollback();
+                                    if (System.IO.File.Exists(filePath))
+                                    {
+                                        System.IO.File.Delete(filePath);
+                                    }
+                                    sqlcmd.CommandText = sqlDelComm;
+                                    sqlcmd.ExecuteNonQuery();
+                                    tranRet = "删除失败";
                                 }
                             }
                             else
