@@ -590,7 +590,16 @@ namespace GarteZa.Logistics.Data.SqlClient
 			}
 			// WriteToServer runs before any AcceptChanges, so if the copy fails every entity keeps
 			// its Added state.
-			bulkCopy.WriteToServer(dataTable);
+			// The bulk copy is closed whether or not the write succeeds, which releases the
+			// connection it opened for itself.
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (ComCustomer entity in entities)
 			{

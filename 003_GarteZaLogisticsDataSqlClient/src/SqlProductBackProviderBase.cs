@@ -770,7 +770,16 @@ namespace GarteZa.Logistics.Data.SqlClient
                 dt.Rows.Add(row);
             }
 
-            s.WriteToServer(dt);
+            // The bulk copy is closed whether or not the write succeeds, which releases the
+            // connection it opened for itself.
+            try
+            {
+                s.WriteToServer(dt);
+            }
+            finally
+            {
+                s.Close();
+            }
             
             foreach(ProductBack entity in entities)
             {

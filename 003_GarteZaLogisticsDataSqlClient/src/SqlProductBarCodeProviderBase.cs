@@ -1006,7 +1006,16 @@ namespace GarteZa.Logistics.Data.SqlClient
 
 			// If WriteToServer throws, no entity has AcceptChanges called, so all of them stay
 			// Added and can be retried.
-			bulkCopy.WriteToServer(dataTable);
+			// The bulk copy is closed whether or not the write succeeds, which releases the
+			// connection it opened for itself.
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// State is accepted only after the whole load succeeds, and only for the entities that
 			// were sent.

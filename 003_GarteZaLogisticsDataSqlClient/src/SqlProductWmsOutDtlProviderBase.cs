@@ -718,7 +718,16 @@ namespace GarteZa.Logistics.Data.SqlClient
 				dt.Rows.Add(row);
 			}
 			
-			sqlCopy.WriteToServer(dt);
+			// The bulk copy is closed whether or not the write succeeds, which releases the
+			// connection it opened for itself.
+			try
+			{
+				sqlCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				sqlCopy.Close();
+			}
 	
 			foreach (GarteZa.Logistics.Entities.ProductWmsOutDtl entity in entities)
 			{

@@ -66,6 +66,15 @@ namespace System.Data.SqlClient
 			get { return columnMappings; }
 		}
 
+		/// <summary>
+		/// Releases the connection the copy opened for itself; a connection it was given stays open.
+		/// </summary>
+		public void Close()
+		{
+			if (ownsConnection)
+				connection.Dispose();
+		}
+
 		public void WriteToServer(DataTable table)
 		{
 			StringBuilder columns = new StringBuilder();
