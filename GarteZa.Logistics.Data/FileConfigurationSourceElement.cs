@@ -16,8 +16,7 @@ namespace GarteZa.Logistics.Data
 		{
 			// Each call builds a new FileConfigurationSource that reads the file named by
 			// FilePath, so no source is shared between calls.
-			IConfigurationSource source = new FileConfigurationSource(this.FilePath);
-			return source;
+			return new FileConfigurationSource(this.FilePath);
 		}
 	}
 } // end namespace

@@ -50,7 +50,7 @@ namespace GarteZa.Logistics.Data
 	#region NetTiersProvider
 	
 	/// <summary>
-	/// Netiers Provider base Class
+	/// NetTiers Provider base Class
 	/// </summary>
 	public abstract class NetTiersProvider : NetTiersProviderBase
 	{
@@ -60,7 +60,7 @@ namespace GarteZa.Logistics.Data
 	#region NetTiersProviderCollection
 	
 	/// <summary>
-	/// Netiers Privider Collection Base Class.
+	/// NetTiers Provider Collection Base Class.
 	/// </summary>
 	public class NetTiersProviderCollection : System.Configuration.Provider.ProviderCollection
 	{

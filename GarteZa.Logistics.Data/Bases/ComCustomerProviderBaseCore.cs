@@ -185,7 +185,7 @@ namespace GarteZa.Logistics.Data.Bases
 					key = new System.Text.StringBuilder("ComCustomer")
 					.Append("|").Append((System.Int32)reader[0]).ToString();
 					c = EntityManager.LocateOrCreate<GarteZa.Logistics.Entities.ComCustomer>(
-					key.ToString(), // EntityTrackingKey
+					key, // EntityTrackingKey
 					"ComCustomer",  //Creational Type
 					entityCreationFactoryType,  //Factory used to create entity
 					enableEntityTracking); // track this entity?

@@ -229,7 +229,7 @@ namespace GarteZa.Logistics.Data.Bases
 					// it creates one through the configured factory type. Because of this, the
 					// same object can appear more than once in the list.
 					c = EntityManager.LocateOrCreate<GarteZa.Logistics.Entities.ProductBack>(
-						key.ToString(), // EntityTrackingKey
+						key, // EntityTrackingKey
 						"ProductBack",  //Creational Type
 						entityCreationFactoryType, // Factory used to create entity
 						enableEntityTracking); // Track this entity?

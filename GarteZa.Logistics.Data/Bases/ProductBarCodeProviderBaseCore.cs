@@ -224,7 +224,7 @@ namespace GarteZa.Logistics.Data.Bases
 					// EntityState can be anything. That is why the overwrite test below checks the
 					// state instead of assuming a fresh object.
 					c = EntityManager.LocateOrCreate<ProductBarCode>(
-					key.ToString(), // EntityTrackingKey
+					key, // EntityTrackingKey
 					"ProductBarCode",	//Creational Type
 					entityCreationFactoryType, // Factory used to create entity
 					enableEntityTracking); // Track this entity?				

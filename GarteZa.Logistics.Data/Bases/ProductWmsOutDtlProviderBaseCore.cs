@@ -215,7 +215,7 @@ namespace GarteZa.Logistics.Data.Bases
 					key = new System.Text.StringBuilder("ProductWmsOutDtl")
 					.Append("|").Append((string)reader[8]).ToString();
 					c = EntityManager.LocateOrCreate<ProductWmsOutDtl>(
-					key.ToString(), 
+					key, 
 					"ProductWmsOutDtl", 
 					entityCreationFactoryType, 
 					enableEntityTracking);
