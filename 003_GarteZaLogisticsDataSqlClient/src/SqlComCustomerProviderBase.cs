@@ -178,8 +178,8 @@ namespace GarteZa.Logistics.Data.SqlClient
 			// Lower-casing happens before the split, so column names match case-insensitively, but
 			// the extracted values are lower-cased too. For example "City = 'Lyon'" yields "lyon".
 			string[] parameterStrings = whereClause.ToLower().Split('|');
-            char[] splitter = { '=' };
-			char[] trim = { '\'' };
+            char[] equal = { '=' };
+			char[] squote = { '\'' };
 			
 			// Create a where clause parameter that matches this param exactly.
 			foreach (string parameterString in parameterStrings)
@@ -192,27 +192,27 @@ namespace GarteZa.Logistics.Data.SqlClient
 					// Remove(0, n) strips the column name, where n is its length (2 for "id"),
 					// then the leading "=" and surrounding quotes. "id = '5'" becomes "5". Any
 					// other operator, such as LIKE or >, stays in the value.
-					database.SetParameterValue(commandWrapper, "@Id", parameterString.Trim().Remove(0, 2).Trim().TrimStart(splitter).Trim().Trim(trim));
+					database.SetParameterValue(commandWrapper, "@Id", parameterString.Trim().Remove(0, 2).Trim().TrimStart(equal).Trim().Trim(squote));
 				}
 				
 				else if( parameterString.Trim().StartsWith("customername ") || parameterString.Trim().StartsWith("customername=") )
 				{
-					database.SetParameterValue(commandWrapper, "@CustomerName", parameterString.Trim().Remove(0, 12).Trim().TrimStart(splitter).Trim().Trim(trim));
+					database.SetParameterValue(commandWrapper, "@CustomerName", parameterString.Trim().Remove(0, 12).Trim().TrimStart(equal).Trim().Trim(squote));
 				}
 				
 				else if( parameterString.Trim().StartsWith("province ") || parameterString.Trim().StartsWith("province=") )
 				{
-					database.SetParameterValue(commandWrapper, "@Province", parameterString.Trim().Remove(0, 8).Trim().TrimStart(splitter).Trim().Trim(trim));
+					database.SetParameterValue(commandWrapper, "@Province", parameterString.Trim().Remove(0, 8).Trim().TrimStart(equal).Trim().Trim(squote));
 				}
 				
 				else if( parameterString.Trim().StartsWith("city ") || parameterString.Trim().StartsWith("city=") )
 				{
-					database.SetParameterValue(commandWrapper, "@City", parameterString.Trim().Remove(0, 4).Trim().TrimStart(splitter).Trim().Trim(trim));
+					database.SetParameterValue(commandWrapper, "@City", parameterString.Trim().Remove(0, 4).Trim().TrimStart(equal).Trim().Trim(squote));
 				}
 				
 				else if( parameterString.Trim().StartsWith("country ") || parameterString.Trim().StartsWith("country=") )
 				{
-					database.SetParameterValue(commandWrapper, "@Country", parameterString.Trim().Remove(0, 7).Trim().TrimStart(splitter).Trim().Trim(trim));
+					database.SetParameterValue(commandWrapper, "@Country", parameterString.Trim().Remove(0, 7).Trim().TrimStart(equal).Trim().Trim(squote));
 				}
 				
 				

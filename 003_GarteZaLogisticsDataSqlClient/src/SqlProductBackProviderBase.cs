@@ -650,22 +650,22 @@ namespace GarteZa.Logistics.Data.SqlClient
 		/// <param name="entities">The entities to insert.</param>
 		public override void BulkInsert(TransactionManager transactionManager, TList<ProductBack> entities)
         {
-            SqlBulkCopy s = null;
+            SqlBulkCopy bulkCopy = null;
             
             if(transactionManager != null && transactionManager.IsOpen)
             {
                 SqlConnection connection = transactionManager.TransactionObject.Connection as SqlConnection;
                 SqlTransaction transaction = transactionManager.TransactionObject as SqlTransaction;
-                s = new SqlBulkCopy(connection, SqlBulkCopyOptions.CheckConstraints, transaction);
+                bulkCopy = new SqlBulkCopy(connection, SqlBulkCopyOptions.CheckConstraints, transaction);
             }
             else
             {
-                s = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
+                bulkCopy = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
 
             }
 
-            s.BulkCopyTimeout = 360;// longer timeout    
-            s.DestinationTableName = "ProductBack";
+            bulkCopy.BulkCopyTimeout = 360;// longer timeout    
+            bulkCopy.DestinationTableName = "ProductBack";
             DataTable dt = new DataTable();
 
             DataColumn dataColumn_CorpName = dt.Columns.Add("CorpName",typeof(string));
@@ -719,23 +719,23 @@ namespace GarteZa.Logistics.Data.SqlClient
             DataColumn dataColumn_XmlStatus = dt.Columns.Add("XmlStatus",typeof(string));
             dataColumn_XmlStatus.AllowDBNull = false;
 
-            s.ColumnMappings.Add("CorpName", "CorpName");
-            s.ColumnMappings.Add("ProductName", "ProductName");
-            s.ColumnMappings.Add("Pzwh", "Pzwh");
-            s.ColumnMappings.Add("OutDate", "OutDate");
-            s.ColumnMappings.Add("BatchNo", "BatchNo");
-            s.ColumnMappings.Add("Operator", "Operator");
-            s.ColumnMappings.Add("OprDate", "OprDate");
-            s.ColumnMappings.Add("ToProvince", "ToProvince");
-            s.ColumnMappings.Add("Code", "Code");
-            s.ColumnMappings.Add("ToCity", "ToCity");
-            s.ColumnMappings.Add("ToCounty", "ToCounty");
-            s.ColumnMappings.Add("ToUnit", "ToUnit");
-            s.ColumnMappings.Add("OutQty", "OutQty");
-            s.ColumnMappings.Add("ProductCode", "ProductCode");
-            s.ColumnMappings.Add("CropCode", "CropCode");
-            s.ColumnMappings.Add("GeneralName", "GeneralName");
-            s.ColumnMappings.Add("XmlStatus", "XmlStatus");
+            bulkCopy.ColumnMappings.Add("CorpName", "CorpName");
+            bulkCopy.ColumnMappings.Add("ProductName", "ProductName");
+            bulkCopy.ColumnMappings.Add("Pzwh", "Pzwh");
+            bulkCopy.ColumnMappings.Add("OutDate", "OutDate");
+            bulkCopy.ColumnMappings.Add("BatchNo", "BatchNo");
+            bulkCopy.ColumnMappings.Add("Operator", "Operator");
+            bulkCopy.ColumnMappings.Add("OprDate", "OprDate");
+            bulkCopy.ColumnMappings.Add("ToProvince", "ToProvince");
+            bulkCopy.ColumnMappings.Add("Code", "Code");
+            bulkCopy.ColumnMappings.Add("ToCity", "ToCity");
+            bulkCopy.ColumnMappings.Add("ToCounty", "ToCounty");
+            bulkCopy.ColumnMappings.Add("ToUnit", "ToUnit");
+            bulkCopy.ColumnMappings.Add("OutQty", "OutQty");
+            bulkCopy.ColumnMappings.Add("ProductCode", "ProductCode");
+            bulkCopy.ColumnMappings.Add("CropCode", "CropCode");
+            bulkCopy.ColumnMappings.Add("GeneralName", "GeneralName");
+            bulkCopy.ColumnMappings.Add("XmlStatus", "XmlStatus");
         
 
             foreach(ProductBack entity in entities)
@@ -774,11 +774,11 @@ namespace GarteZa.Logistics.Data.SqlClient
             // connection it opened for itself.
             try
             {
-                s.WriteToServer(dt);
+                bulkCopy.WriteToServer(dt);
             }
             finally
             {
-                s.Close();
+                bulkCopy.Close();
             }
             
             foreach(ProductBack entity in entities)

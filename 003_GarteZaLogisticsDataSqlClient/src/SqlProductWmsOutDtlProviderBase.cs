@@ -619,21 +619,21 @@ namespace GarteZa.Logistics.Data.SqlClient
 		/// <param name="entities">The ProductWmsOutDtl objects to be inserted.</param>
 		public override void BulkInsert(GarteZa.Logistics.Data.TransactionManager transactionManager, GarteZa.Logistics.Entities.TList<GarteZa.Logistics.Entities.ProductWmsOutDtl> entities)
 		{
-			SqlBulkCopy sqlCopy = null;
+			SqlBulkCopy bulkCopy = null;
 
 			if (transactionManager != null && transactionManager.IsOpen)
 			{
 				SqlConnection con = transactionManager.TransactionObject.Connection as SqlConnection;
 				SqlTransaction tran = transactionManager.TransactionObject as SqlTransaction;
-				sqlCopy = new SqlBulkCopy(con, SqlBulkCopyOptions.CheckConstraints, tran);
+				bulkCopy = new SqlBulkCopy(con, SqlBulkCopyOptions.CheckConstraints, tran);
 			}
 			else
 			{
-				sqlCopy = new SqlBulkCopy(ConnectionString, SqlBulkCopyOptions.CheckConstraints);
+				bulkCopy = new SqlBulkCopy(ConnectionString, SqlBulkCopyOptions.CheckConstraints);
 			}
 			
-			sqlCopy.BulkCopyTimeout = 360;
-			sqlCopy.DestinationTableName = "ProductWmsOutDtl";
+			bulkCopy.BulkCopyTimeout = 360;
+			bulkCopy.DestinationTableName = "ProductWmsOutDtl";
 
 			DataTable dt = new DataTable();
 			DataColumn dc;
@@ -672,23 +672,23 @@ namespace GarteZa.Logistics.Data.SqlClient
 			dc = dt.Columns.Add("XmlStatus", typeof(System.String));
 			dc.AllowDBNull = false;
 			
-			sqlCopy.ColumnMappings.Add("CorpName", "CorpName");
-			sqlCopy.ColumnMappings.Add("ProductName", "ProductName");
-			sqlCopy.ColumnMappings.Add("Pzwh", "Pzwh");
-			sqlCopy.ColumnMappings.Add("OutDate", "OutDate");
-			sqlCopy.ColumnMappings.Add("BatchNo", "BatchNo");
-			sqlCopy.ColumnMappings.Add("Operator", "Operator");
-			sqlCopy.ColumnMappings.Add("OprDate", "OprDate");
-			sqlCopy.ColumnMappings.Add("ToProvince", "ToProvince");
-			sqlCopy.ColumnMappings.Add("Code", "Code");
-			sqlCopy.ColumnMappings.Add("ToCity", "ToCity");
-			sqlCopy.ColumnMappings.Add("ToCounty", "ToCounty");
-			sqlCopy.ColumnMappings.Add("ToUnit", "ToUnit");
-			sqlCopy.ColumnMappings.Add("OutQty", "OutQty");
-			sqlCopy.ColumnMappings.Add("ProductCode", "ProductCode");
-			sqlCopy.ColumnMappings.Add("CropCode", "CropCode");
-			sqlCopy.ColumnMappings.Add("GeneralName", "GeneralName");
-			sqlCopy.ColumnMappings.Add("XmlStatus", "XmlStatus");
+			bulkCopy.ColumnMappings.Add("CorpName", "CorpName");
+			bulkCopy.ColumnMappings.Add("ProductName", "ProductName");
+			bulkCopy.ColumnMappings.Add("Pzwh", "Pzwh");
+			bulkCopy.ColumnMappings.Add("OutDate", "OutDate");
+			bulkCopy.ColumnMappings.Add("BatchNo", "BatchNo");
+			bulkCopy.ColumnMappings.Add("Operator", "Operator");
+			bulkCopy.ColumnMappings.Add("OprDate", "OprDate");
+			bulkCopy.ColumnMappings.Add("ToProvince", "ToProvince");
+			bulkCopy.ColumnMappings.Add("Code", "Code");
+			bulkCopy.ColumnMappings.Add("ToCity", "ToCity");
+			bulkCopy.ColumnMappings.Add("ToCounty", "ToCounty");
+			bulkCopy.ColumnMappings.Add("ToUnit", "ToUnit");
+			bulkCopy.ColumnMappings.Add("OutQty", "OutQty");
+			bulkCopy.ColumnMappings.Add("ProductCode", "ProductCode");
+			bulkCopy.ColumnMappings.Add("CropCode", "CropCode");
+			bulkCopy.ColumnMappings.Add("GeneralName", "GeneralName");
+			bulkCopy.ColumnMappings.Add("XmlStatus", "XmlStatus");
 	
 			foreach (GarteZa.Logistics.Entities.ProductWmsOutDtl entity in entities)
 			{
@@ -722,11 +722,11 @@ namespace GarteZa.Logistics.Data.SqlClient
 			// connection it opened for itself.
 			try
 			{
-				sqlCopy.WriteToServer(dt);
+				bulkCopy.WriteToServer(dt);
 			}
 			finally
 			{
-				sqlCopy.Close();
+				bulkCopy.Close();
 			}
 	
 			foreach (GarteZa.Logistics.Entities.ProductWmsOutDtl entity in entities)
