@@ -789,14 +789,14 @@ namespace GarteZa.Logistics.Entities
 			get
 			{
 				// Try to shortcircut the creation of a new key string
-				if ((object)this.entityTrackingKey == null)
+				if (this.entityTrackingKey == null)
 					this.entityTrackingKey = new StringBuilder("ComCustomer")
 						.Append("|").Append(this.Id.ToString())
 						.ToString();
 				return this.entityTrackingKey;
 			}
 			set
-			{ if ((object)value != null) this.entityTrackingKey = value; }
+			{ if (value != null) this.entityTrackingKey = value; }
 		}
 		#endregion
 		

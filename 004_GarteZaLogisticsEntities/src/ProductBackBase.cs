@@ -1442,13 +1442,13 @@ namespace GarteZa.Logistics.Entities
 				// The key is built once from Code and cached. When tracking is stopped on a key
 				// change in OnColumnChanging, the cached key is not cleared here. A null Code
 				// throws on ToString.
-				if ((entityTrackingKey == null)) entityTrackingKey = new StringBuilder("ProductBack").Append("|").Append(this.Code.ToString()).ToString();
+				if (entityTrackingKey == null) entityTrackingKey = new StringBuilder("ProductBack").Append("|").Append(this.Code.ToString()).ToString();
 
 				return entityTrackingKey; 
 			}	
 			set
 			{
-				if ((value != null)) entityTrackingKey = value; 				
+				if (value != null) entityTrackingKey = value; 				
 			}	
 		}				
 		#endregion

@@ -11,7 +11,7 @@ using System.Xml.Serialization;
 
 using GarteZa.Logistics.Entities;
 
-#region skrypted ComponentModel
+#region DataAnnotations
 
 using System.ComponentModel.DataAnnotations;
 

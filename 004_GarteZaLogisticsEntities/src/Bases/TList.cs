@@ -20,7 +20,7 @@ namespace GarteZa.Logistics.Entities
 		{
 			T item = this[index];
 			base.RemoveItem(index);
-			if (item != null && item.ParentCollection == (object)this)
+			if (item != null && item.ParentCollection == this)
 				item.ParentCollection = null;
 		}
 
