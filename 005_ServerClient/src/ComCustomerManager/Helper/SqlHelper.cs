@@ -157,20 +157,20 @@ namespace ComCustomerManager.Helper
                     if (save == "save")
                     {
                         sqlcmd.CommandText = sqlDelComm;
-                        int dereRet = sqlcmd.ExecuteNonQuery();
-                        if (dereRet > 0)
+                        int deleteRet = sqlcmd.ExecuteNonQuery();
+                        if (deleteRet > 0)
                         {
                             // The timestamp is appended directly after the count with no
                             // separator. It uses dashes in the time part, for example 2 rows logs
                             // as "删除行数:22024-01-05 13-40-00".
-                            ServerClient.WriteLogFile.WriteLog("删除行数:" + dereRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
+                            ServerClient.WriteLogFile.WriteLog("删除行数:" + deleteRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                             tranRet = "生成成功";
                         }
                         else
                         {
                             // In save mode there is no transaction, so a delete that matched no
                             // rows only leads to file removal and a repeat of the same delete.
-                            ServerClient.WriteLogFile.WriteLog("删除失败:" + dereRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
+                            ServerClient.WriteLogFile.WriteLog("删除失败:" + deleteRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                             if (System.IO.File.Exists(filePath))
                             {
                                 System.IO.File.Delete(filePath);
@@ -275,15 +275,15 @@ namespace ComCustomerManager.Helper
                     if (save == "save")
                     {
                         sqlcmd.CommandText = sqlDelComm;
-                        int dereRet = sqlcmd.ExecuteNonQuery();
-                        if (dereRet > 0)
+                        int deleteRet = sqlcmd.ExecuteNonQuery();
+                        if (deleteRet > 0)
                         {
-                            ServerClient.WriteLogFile.WriteLog("删除行数:" + dereRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
+                            ServerClient.WriteLogFile.WriteLog("删除行数:" + deleteRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                             tranRet = "生成成功";
                         }
                         else
                         {
-                            ServerClient.WriteLogFile.WriteLog("删除失败:" + dereRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
+                            ServerClient.WriteLogFile.WriteLog("删除失败:" + deleteRet.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                             if (System.IO.File.Exists(filePath))
                             {
                                 System.IO.File.Delete(filePath);
