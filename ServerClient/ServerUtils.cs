@@ -784,7 +784,7 @@ namespace ServerClient
         }
         #endregion
 
-        public static string stringbuilder(TList<ProductBarCode> productBarCodeList)
+        public static string BuildProductBarCodeInsertSql(TList<ProductBarCode> productBarCodeList)
         {
             StringBuilder sbSQL = new StringBuilder();
             sbSQL.Append("begin tran ");

@@ -287,7 +287,7 @@ public class ServiceTests
     public void Helpers_BuildSqlTextCropTypesAndVariables()
     {
         ProductBarCode p = Db.BarCode(C1, "B'1");
-        string sql = ServerUtils.stringbuilder(List(p));
+        string sql = ServerUtils.BuildProductBarCodeInsertSql(List(p));
         Assert.StartsWith("begin tran INSERT INTO [PELLEDEX].[dbo].[ProductBarCode]", sql);
         Assert.Contains("'B''1'", sql);
         Assert.Contains("commit tran", sql);
